@@ -1,0 +1,49 @@
+using UnityEngine;
+
+public class diShangJiangShi : MonoBehaviour {
+
+	// Use this for initialization
+    private float tempInt;
+    private bool flag;
+	void Start () {
+        tempInt = 90;
+        InvokeRepeating("showNow", 4, 0.02f);
+        flag = true;
+	}
+	
+	void FixedUpdate () {
+	
+	}
+
+    void showNow() {
+        if (tempInt > 0 && flag)
+        {
+            tempInt -= 10;
+
+            foreach (Transform t in this.gameObject.transform)
+            {
+                t.gameObject.SetActive(true);
+                t.transform.localRotation = Quaternion.Euler(tempInt, t.transform.localRotation.y, t.transform.localRotation.z);
+            }
+        }
+        else if(flag) { 
+        
+            Invoke("letGo", 0.5f);
+        }
+
+
+
+    
+    }
+
+    void letGo() {
+
+        foreach (Transform t in this.gameObject.transform)
+        {
+            t.gameObject.GetComponent<Animator>().SetTrigger("play");
+        }
+
+        flag = false;
+    
+    }
+}
