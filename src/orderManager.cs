@@ -21,7 +21,7 @@ public class orderManager : MonoBehaviour {
 	void Update () {
 	}
 
-	void orderProcess(string orderStr){
+	internal void orderProcess(string orderStr){
 		if(orderStr == "jinbi5000"){
 			int a = GameManager.Instance.getJinBi1() + GameManager.Instance.getJinBi2() + 5000;
 			GameManager.Instance.setJinBi1(Random.Range(0,a));

@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// Singleton hub for all game audio. Every one-shot and every music track is gated by the sound
-/// flag held in GameManager, except the welcome music started in Start and the stop calls.
+/// flag held in GameManager, except the stop calls.
 /// </summary>
 public class soundManager : MonoBehaviour
 {
@@ -45,8 +45,8 @@ public class soundManager : MonoBehaviour
     //初始化管理器
     void Start()
     {
-        // Plays even when sound is switched off, because checkSoundSetup is not consulted here.
-        welcomMusic.Play();
+        // Like every other track, the welcome music plays only while sound is switched on.
+        playWelcomThumeMusic();
     }
 
     void Awake()

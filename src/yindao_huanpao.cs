@@ -18,5 +18,7 @@ public class yindao_huanpao : MonoBehaviour
     //下一个引导
     internal void nextYindao()
     {
+        utilJiangShi.instance.yindao_huanpao.SetActive(false);
+        utilJiangShi.instance.yindao_beishu.SetActive(true);
     }
 }

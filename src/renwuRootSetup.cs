@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// The task lines' root.
+/// </summary>
+public class renwuRootSetup : MonoBehaviour
+{
+}
