@@ -2,7 +2,6 @@
 // from the real scripts, runs the frame loop, clicks as the engine's UI would, and prints what
 // came of each click.
 using System;
-using AnimationOrTween;
 using UnityEngine;
 
 static class Program
@@ -21,10 +20,7 @@ static class Program
         zantingManager pause = Scene.add<zantingManager>("zanting");
         zantingManager resume = Scene.add<zantingManager>("jixu");
         resume.zantingPage = null;
-        scalePageTween close = resume.gameObject.AddComponent<scalePageTween>();
-        close.tweenTarget = pause.zantingPage.gameObject;
-        close.playDirection = Direction.Reverse;
-        close.disableWhenFinished = DisableCondition.DisableAfterReverse;
+        Scene.closer(resume.gameObject, pause.zantingPage);
         // A saved game with 1000 coins.
         GameManager.Instance.setJinBi1(1000);
         Engine.Run(1);

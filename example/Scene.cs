@@ -15,6 +15,16 @@ public static class Scene
         return c;
     }
 
+    // A tween on the holder that closes the page.
+    public static scalePageTween closer(GameObject holder, scalePageTween page)
+    {
+        scalePageTween close = holder.AddComponent<scalePageTween>();
+        close.tweenTarget = page.gameObject;
+        close.playDirection = Direction.Reverse;
+        close.disableWhenFinished = DisableCondition.DisableAfterReverse;
+        return close;
+    }
+
     public static void fill(Component c)
     {
         foreach (FieldInfo f in c.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))

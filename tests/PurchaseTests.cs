@@ -1,5 +1,4 @@
 using System.Linq;
-using AnimationOrTween;
 using UnityEngine;
 using Xunit;
 
@@ -90,10 +89,7 @@ public class PurchaseTests : GameTest
         util.shengjiPage.OnClick();
         Engine.Run(0.5f);
         closeLevelUp close = Scene.add<closeLevelUp>("shengJiBack");
-        scalePageTween tween = close.gameObject.AddComponent<scalePageTween>();
-        tween.tweenTarget = util.shengjiPage.gameObject;
-        tween.playDirection = Direction.Reverse;
-        tween.disableWhenFinished = DisableCondition.DisableAfterReverse;
+        Scene.closer(close.gameObject, util.shengjiPage);
         click(close);
         Assert.Equal(5, game.getYindao());
         Assert.False(util.yindao_jiangbei.activeSelf);

@@ -1,6 +1,5 @@
 using System.Linq;
 using System.Threading;
-using AnimationOrTween;
 using UnityEngine;
 using Xunit;
 
@@ -86,10 +85,7 @@ public class UiTests : GameTest
         zantingManager pause = Scene.add<zantingManager>("zanting");
         zantingManager resume = Scene.add<zantingManager>("jixu");
         resume.zantingPage = null;
-        scalePageTween close = resume.gameObject.AddComponent<scalePageTween>();
-        close.tweenTarget = pause.zantingPage.gameObject;
-        close.playDirection = Direction.Reverse;
-        close.disableWhenFinished = DisableCondition.DisableAfterReverse;
+        Scene.closer(resume.gameObject, pause.zantingPage);
         Engine.Run(0.1f);
 
         click(pause);
@@ -203,9 +199,7 @@ public class UiTests : GameTest
     [Fact]
     public void hitRewardTipOpensThenClosesAndBerserkLinesPlay()
     {
-        util.closeDadaojiangli = util.openDadaojiangli.gameObject.AddComponent<scalePageTween>();
-        util.closeDadaojiangli.playDirection = Direction.Reverse;
-        util.closeDadaojiangli.disableWhenFinished = DisableCondition.DisableAfterReverse;
+        util.closeDadaojiangli = Scene.closer(util.openDadaojiangli.gameObject, util.openDadaojiangli);
         util.openDadaoTishi();
         Assert.True(util.openDadaojiangli.gameObject.activeSelf);
         Engine.Run(2.9f);
