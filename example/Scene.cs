@@ -15,6 +15,12 @@ public static class Scene
         return c;
     }
 
+    // A script of a type known only at run time, added as AddComponent<T> adds it.
+    public static Component add(GameObject holder, Type type)
+    {
+        return (Component)typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(type).Invoke(holder, null);
+    }
+
     // A tween on the holder that closes the page.
     public static scalePageTween closer(GameObject holder, scalePageTween page)
     {
@@ -70,7 +76,7 @@ public static class Scene
             return null;
         }
         GameObject holder = new GameObject(name);
-        Component c = (Component)typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(type).Invoke(holder, null);
+        Component c = add(holder, type);
         if (c is scalePageTween page)
         {
             page.tweenTarget = holder;

@@ -38,7 +38,7 @@ public class MotionTests : GameTest
     public void rewardCannonFliesToItsBarrel(Type type, string barrel)
     {
         GameObject pao = new GameObject("jiangliPao");
-        typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(type).Invoke(pao, null);
+        Scene.add(pao, type);
         utilJiangShi scene = Scene.add<utilJiangShi>("utilJiangShi");
         scene.jiangliPaoMuBiao.position = new Vector3(1, 2, 0);
         ((Transform)typeof(utilJiangShi).GetField(barrel).GetValue(scene)).position = new Vector3(5, 6, 0);

@@ -14,15 +14,7 @@ public class PurchaseTests : GameTest
         Engine.Run(0.02f);
     }
 
-    Transform child(Transform parent, int index)
-    {
-        int i = 0;
-        foreach (Transform t in parent)
-        {
-            if (i++ == index) return t;
-        }
-        return null;
-    }
+    Transform firstChild(Transform parent) => parent.Cast<Transform>().FirstOrDefault();
 
     [Theory]
     [InlineData(2, "x-20ge", 100, 20)]
@@ -44,7 +36,7 @@ public class PurchaseTests : GameTest
         Assert.Equal(50, coins);
         Assert.Equal(amount + string.Empty, util.paoShuLiangUpdate.paoShuLiang[type - 2].text);
         Transform chuSheng = (Transform)typeof(addPaoShuLiang).GetField("paoChuSheng" + type).GetValue(button);
-        Assert.Equal("+" + amount, child(chuSheng, 0).GetComponent<UILabel>().text);
+        Assert.Equal("+" + amount, firstChild(chuSheng).GetComponent<UILabel>().text);
     }
 
     [Fact]
@@ -57,7 +49,7 @@ public class PurchaseTests : GameTest
         Assert.True(util.jinBiGouMaiPaoPage.gameObject.activeSelf);
         Assert.Equal(50, coins);
         Assert.Equal("0", util.paoShuLiangUpdate.paoShuLiang[0].text);
-        Assert.Null(child(button.paoChuSheng2, 0));
+        Assert.Null(firstChild(button.paoChuSheng2));
     }
 
     [Theory]
@@ -111,7 +103,7 @@ public class PurchaseTests : GameTest
         game.setJinBi1(7);
         orders.gameObject.SendMessage("orderProcess", order);
         Assert.Equal(7 + amount, coins);
-        Assert.Equal("+" + amount, child(orders.jinBiTiaoRoot.transform, 0).GetComponent<UILabel>().text);
+        Assert.Equal("+" + amount, firstChild(orders.jinBiTiaoRoot.transform).GetComponent<UILabel>().text);
         Assert.Equal(new[] { "showtishi 000" }, AndroidJavaObject.calls);
     }
 

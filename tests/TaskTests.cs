@@ -20,7 +20,7 @@ public class TaskTests : GameTest
         GameObject obj = new GameObject("renwu" + task);
         obj.SetActive(false);
         UILabel huode = obj.AddComponent<UILabel>();
-        type.GetField("huode").SetValue(typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(type).Invoke(obj, null), huode);
+        type.GetField("huode").SetValue(Scene.add(obj, type), huode);
         if (goal == 0)
         {
             game.addWanJiaLevel(24);
