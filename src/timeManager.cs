@@ -45,16 +45,15 @@ public class timeManager : MonoBehaviour
     {
         currentTime = (int)(System.DateTime.Now - nowTime).TotalSeconds;
         // For example, with startTime 125 and 3 seconds elapsed this gives 122, which is displayed
-        // as "2:02". Once elapsed time passes startTime, the remainder goes negative and the else
-        // branch runs.
+        // as "2:02". Once elapsed time passes startTime, the else branch runs.
         second = (startTime - currentTime) % 60;
         minute = (startTime - currentTime) / 60;
-        if (second < 10 && second >= 0)
+        if (second < 10 && currentTime <= startTime)
         {
             printTime = ":0";
             stringEndTime = minute + printTime + second;
         }
-        else if (second >= 0)
+        else if (currentTime <= startTime)
         {
             printTime = ":";
             stringEndTime = minute + printTime + second;

@@ -118,6 +118,11 @@ public class UiTests : GameTest
         Engine.Run(0.02f);
         Assert.Equal("2:04", label.text);
 
+        // A second has passed: exactly a minute past the end.
+        timer.startTime = -59;
+        Engine.Run(0.02f);
+        Assert.Equal(string.Empty, label.text);
+
         timer.startTime = 0;
         Engine.Run(0.02f);
         Assert.Equal(string.Empty, label.text);
