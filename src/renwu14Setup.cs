@@ -16,7 +16,7 @@ public class renwu14Setup : MonoBehaviour {
 			huode.text = tempShuLiang + string.Empty; 
 		}
 		
-		if(GameManager.Instance.getWanJiaLevel() == 25){
+		if(GameManager.Instance.getWanJiaLevel() >= 25){
 			GameManager.Instance.set14Renwu1(1);
 			utilJiangShi.instance.renwuRoot1List[13].GetComponent<Animator>().SetTrigger("play");
 			utilJiangShi.instance.renwuRoot2List[13].GetComponent<Animator>().SetTrigger("play");
