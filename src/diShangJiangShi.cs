@@ -23,11 +23,11 @@ public class diShangJiangShi : MonoBehaviour {
             foreach (Transform t in this.gameObject.transform)
             {
                 t.gameObject.SetActive(true);
-                t.transform.localRotation = Quaternion.Euler(tempInt, t.transform.localRotation.y, t.transform.localRotation.z);
+                t.transform.localRotation = Quaternion.Euler(tempInt, t.transform.localRotation.eulerAngles.y, t.transform.localRotation.eulerAngles.z);
             }
         }
         else if(flag) { 
-        
+            flag = false;
             Invoke("letGo", 0.5f);
         }
 

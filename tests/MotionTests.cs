@@ -25,7 +25,7 @@ public class MotionTests : GameTest
         Assert.All(soldiers, s => Assert.Equal(Quaternion.Euler(0, 0, 0), s.transform.localRotation));
         Assert.Empty(soldiers[0].GetComponent<Animator>().triggers);
         Engine.Run(0.6f);
-        Assert.All(soldiers, s => Assert.Contains("play", s.GetComponent<Animator>().triggers));
+        Assert.All(soldiers, s => Assert.Equal(new[] { "play" }, s.GetComponent<Animator>().triggers));
     }
 
     // The cannon starts in the same frame as a utilJiangShi made after it.

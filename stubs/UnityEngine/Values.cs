@@ -35,6 +35,18 @@ namespace UnityEngine
             return new Quaternion((float)(cy * sx * cz + sy * cx * sz), (float)(sy * cx * cz - cy * sx * sz),
                 (float)(cy * cx * sz - sy * sx * cz), (float)(cy * cx * cz + sy * sx * sz));
         }
+
+        // The angles that Euler takes back, in degrees.
+        public Vector3 eulerAngles
+        {
+            get
+            {
+                double d = 180 / Math.PI;
+                return new Vector3((float)(Math.Asin(Math.Clamp(2 * (w * x - y * z), -1, 1)) * d),
+                    (float)(Math.Atan2(2 * (w * y + x * z), 1 - 2 * (x * x + y * y)) * d),
+                    (float)(Math.Atan2(2 * (w * z + x * y), 1 - 2 * (x * x + z * z)) * d));
+            }
+        }
     }
 
     public static class Random
