@@ -65,6 +65,8 @@ public class zantingManager : MonoBehaviour {
             // time runs.
             Time.timeScale = 1;
             //关闭效果
+            // This button has its own tempValue: the fade-out starts from the pause's darkness.
+            tempValue = utilJiangShi.instance.black.color.a;
             close = true;
             gameObject.GetComponent<scalePageTween>().OnClick();
         }
