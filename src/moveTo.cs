@@ -55,6 +55,6 @@ public class moveTo : MonoBehaviour {
 	
 	IEnumerator returnXY(){
 		yield return new WaitForSeconds(2);
-		iTween.MoveTo(gameObject,(Vector2)new Vector2(returnX,returnY) , secondTime);
+		iTween.MoveTo(gameObject,new Vector2(returnX,returnY) , secondTime);
 	}
 }

@@ -15,12 +15,12 @@ public class pao3Setup : MonoBehaviour {
 	}
 	
 	void goTOZhongXin(){
-		iTween.MoveTo(gameObject, (Vector2)new Vector2(utilJiangShi.instance.jiangliPaoMuBiao.position.x,utilJiangShi.instance.jiangliPaoMuBiao.position.y), time + Random.Range(0.0f,0.5f));
+		iTween.MoveTo(gameObject, new Vector2(utilJiangShi.instance.jiangliPaoMuBiao.position.x,utilJiangShi.instance.jiangliPaoMuBiao.position.y), time + Random.Range(0.0f,0.5f));
 		Invoke("goTOPao3",1);
 	}
 	
 	void goTOPao3(){
-		iTween.MoveTo(gameObject, (Vector2)new Vector2(utilJiangShi.instance.pao3Mubiao.position.x,utilJiangShi.instance.pao3Mubiao.position.y), time + Random.Range(0.0f,0.5f));
+		iTween.MoveTo(gameObject, new Vector2(utilJiangShi.instance.pao3Mubiao.position.x,utilJiangShi.instance.pao3Mubiao.position.y), time + Random.Range(0.0f,0.5f));
 		Invoke("close3Jiangli",0.5f);
 	}
 

@@ -15,12 +15,12 @@ public class pao5Setup : MonoBehaviour {
 	}
 	
 	void goTOZhongXin(){
-		iTween.MoveTo(gameObject, (Vector2)new Vector2(utilJiangShi.instance.jiangliPaoMuBiao.position.x,utilJiangShi.instance.jiangliPaoMuBiao.position.y), time + Random.Range(0.0f,0.5f));
+		iTween.MoveTo(gameObject, new Vector2(utilJiangShi.instance.jiangliPaoMuBiao.position.x,utilJiangShi.instance.jiangliPaoMuBiao.position.y), time + Random.Range(0.0f,0.5f));
 		Invoke("goTOPao5",1);
 	}
 	
 	void goTOPao5(){
-		iTween.MoveTo(gameObject, (Vector2)new Vector2(utilJiangShi.instance.pao5Mubiao.position.x,utilJiangShi.instance.pao5Mubiao.position.y), time + Random.Range(0.0f,0.5f));
+		iTween.MoveTo(gameObject, new Vector2(utilJiangShi.instance.pao5Mubiao.position.x,utilJiangShi.instance.pao5Mubiao.position.y), time + Random.Range(0.0f,0.5f));
 		Invoke("close5Jiangli",0.5f);
 	}
 	

@@ -14,12 +14,12 @@ public class pao6Setup : MonoBehaviour {
 	}
 	
 	void goTOZhongXin(){
-		iTween.MoveTo(gameObject, (Vector2)new Vector2(utilJiangShi.instance.jiangliPaoMuBiao.position.x,utilJiangShi.instance.jiangliPaoMuBiao.position.y), time + Random.Range(0.0f,0.5f));
+		iTween.MoveTo(gameObject, new Vector2(utilJiangShi.instance.jiangliPaoMuBiao.position.x,utilJiangShi.instance.jiangliPaoMuBiao.position.y), time + Random.Range(0.0f,0.5f));
 		Invoke("goTOPao6",1);
 	}
 	
 	void goTOPao6(){
-		iTween.MoveTo(gameObject, (Vector2)new Vector2(utilJiangShi.instance.pao6Mubiao.position.x,utilJiangShi.instance.pao6Mubiao.position.y), time + Random.Range(0.0f,0.5f));
+		iTween.MoveTo(gameObject, new Vector2(utilJiangShi.instance.pao6Mubiao.position.x,utilJiangShi.instance.pao6Mubiao.position.y), time + Random.Range(0.0f,0.5f));
 		Invoke("close6Jiangli",0.5f);
 	}
 	
