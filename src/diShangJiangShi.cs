@@ -3,10 +3,10 @@ using UnityEngine;
 public class diShangJiangShi : MonoBehaviour {
 
 	// Use this for initialization
-    private float tempInt;
+    private float angle;
     private bool flag;
 	void Start () {
-        tempInt = 90;
+        angle = 90;
         InvokeRepeating("showNow", 4, 0.02f);
         flag = true;
 	}
@@ -16,14 +16,14 @@ public class diShangJiangShi : MonoBehaviour {
 	}
 
     void showNow() {
-        if (tempInt > 0 && flag)
+        if (angle > 0 && flag)
         {
-            tempInt -= 10;
+            angle -= 10;
 
             foreach (Transform t in this.gameObject.transform)
             {
                 t.gameObject.SetActive(true);
-                t.transform.localRotation = Quaternion.Euler(tempInt, t.transform.localRotation.eulerAngles.y, t.transform.localRotation.eulerAngles.z);
+                t.transform.localRotation = Quaternion.Euler(angle, t.transform.localRotation.eulerAngles.y, t.transform.localRotation.eulerAngles.z);
             }
         }
         else if(flag) { 
